@@ -46,9 +46,9 @@ public class move : MonoBehaviour {
 	}
 
 	// onTigger
-	void OnTriggerEnter(Collider ell)
+	void OnTriggerEnter(Collider other)
 	{
-		if (ell.tag == "victory")
+		if (other.tag == "victory")
 		{
 			victory.gameObject.SetActive (true);
 			return;
